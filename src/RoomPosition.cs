@@ -1,0 +1,14 @@
+/// <summary>
+/// Where in the room a catalogue entry may be placed.
+/// </summary>
+public enum RoomPosition
+{
+    WallAndFloor,
+    Floor,
+    WallNoMid,
+    FloorNoMid,
+    Wall,
+    Ceiling,
+    WallTile,
+    FloorCarpet,
+}

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+// The catalogue and the reward count are static, and xunit runs the tests of one class one after
+// another, so every test that touches them stays in this class.
+public class MenuItemsTests
+{
+    [Fact]
+    public void FirstConstructionFillsCatalogueWithLocksFromRewardCount()
+    {
+        MenuItems.mitd.Clear();
+        DailyRewards.nagrada = 3;
+        new MenuItems();
+        MenuItemData doll = MenuItems.mitd["M01_04"];
+
+        Assert.Equal(130, MenuItems.mitd.Count);
+        Assert.False(MenuItems.mitd["M01_01"].Locked);
+        Assert.False(MenuItems.mitd["M01_03"].Locked);
+        Assert.True(doll.Locked);
+
+        DailyRewards.nagrada = 9;
+        new MenuItems();
+
+        Assert.Equal(130, MenuItems.mitd.Count);
+        Assert.Same(doll, MenuItems.mitd["M01_04"]);
+        Assert.True(doll.Locked);
+    }
+
+    [Fact]
+    public void ReturmMenuListsOnePageOfTheCatalogue()
+    {
+        MenuItems menu = new MenuItems();
+        Dictionary<string, MenuItemData> page = menu.ReturmMenu(3);
+
+        Assert.Equal(Enumerable.Range(1, 27).Select(i => "M03_" + i.ToString("00")), page.Keys);
+        Assert.Equal(Enumerable.Range(1, 34).Select(i => "M05_" + i.ToString("00")), menu.ReturmMenu(5).Keys);
+        Assert.Same(MenuItems.mitd["M03_05"], page["M03_05"]);
+        page["M03_05"].Locked = true;
+        Assert.True(MenuItems.mitd["M03_05"].Locked);
+        page["M03_05"].Locked = false;
+        Assert.Empty(menu.ReturmMenu(9));
+        Assert.Empty(menu.ReturmMenu(-1));
+    }
+
+    [Fact]
+    public void ReturnDollImageMapsCountToDollAndRefreshesLocks()
+    {
+        new MenuItems();
+        for (int count = 1; count <= 9; count++)
+        {
+            DailyRewards.nagrada = count;
+            Assert.Equal("M01_0" + count, MenuItems.ReturnDollImage());
+        }
+        foreach (int count in new[] { 0, 10, -1 })
+        {
+            DailyRewards.nagrada = count;
+            Assert.Equal("", MenuItems.ReturnDollImage());
+        }
+
+        DailyRewards.nagrada = 4;
+        MenuItems.ReturnDollImage();
+
+        Assert.False(MenuItems.mitd["M01_01"].Locked);
+        for (int doll = 2; doll <= 9; doll++)
+            Assert.Equal(doll > 4, MenuItems.mitd["M01_0" + doll].Locked);
+    }
+}
