@@ -645,12 +645,10 @@ public class MenuItems
                 RoomPos = RoomPosition.WallAndFloor,
                 Locked = false,
             });
-            // This entry's Atlas is "10" while its sprite Name carries the "13_" prefix. The two
-            // values must name the same atlas for the lookup to find the sprite.
             mitd.Add("M05_20", new MenuItemData()
             {
                 ButtonImgName = "btnM05_20",
-                Atlas = "10",
+                Atlas = "13",
                 Name = "13_7",
                 RoomPos = RoomPosition.WallAndFloor,
                 Locked = false,

@@ -65,4 +65,19 @@ public class MenuItemsTests
         for (int doll = 2; doll <= 9; doll++)
             Assert.Equal(doll > 4, MenuItems.mitd["M01_0" + doll].Locked);
     }
+
+    [Fact]
+    public void EverySpriteWithAnAtlasPrefixNamesThatAtlas()
+    {
+        new MenuItems();
+        List<string> mismatched = new List<string>();
+        foreach (KeyValuePair<string, MenuItemData> entry in MenuItems.mitd)
+        {
+            string prefix = entry.Value.Name.Split('_')[0];
+            if (prefix.All(char.IsDigit) && prefix != entry.Value.Atlas)
+                mismatched.Add(entry.Key);
+        }
+
+        Assert.Empty(mismatched);
+    }
 }
