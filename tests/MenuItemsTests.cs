@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -79,5 +81,29 @@ public class MenuItemsTests
         }
 
         Assert.Empty(mismatched);
+    }
+
+    [Fact]
+    public void ExampleListsThePageForTheCountAndRefusesBadArguments()
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            Assert.Equal(1, Program.Main(new[] { "4", "one" }));
+            Assert.Equal(0, Program.Main(new[] { "4", "1" }));
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        string[] lines = output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+        Assert.StartsWith("usage:", lines[0]);
+        Assert.Equal("Doll image: M01_04", lines[1]);
+        Assert.Equal(11, lines.Length - 2);
+        Assert.Equal("M01_04 btnM01_04 12 M01_04 WallAndFloor unlocked", lines[5]);
+        Assert.Equal("M01_05 btnM01_05 12 M01_05 WallAndFloor locked", lines[6]);
     }
 }
