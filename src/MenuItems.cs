@@ -1081,13 +1081,13 @@ public class MenuItems
         // menu 3 gives "M03_" and menu 12 gives "M12_". A negative menu such as -1 gives "M-1_",
         // which matches no key. The trailing underscore stops "M1" from matching "M10_..." style
         // keys.
-        string menuChar = "M" + menu.ToString().PadLeft(2, '0') + "_";
+        string menuPrefix = "M" + menu.ToString().PadLeft(2, '0') + "_";
         // Keys are the only link between an item and its page, so every key must follow the "Mnn_"
         // pattern to appear in a menu. The result keeps the dictionary's enumeration order, which
         // for entries that are only added follows insertion order in practice. A page number with
         // no entries returns an empty dictionary, not null.
         foreach (KeyValuePair<string, MenuItemData> mi in mitd)
-            if (mi.Key.StartsWith(menuChar))
+            if (mi.Key.StartsWith(menuPrefix))
                 returnmenu.Add(mi.Key, mi.Value);
         return returnmenu;
     }
